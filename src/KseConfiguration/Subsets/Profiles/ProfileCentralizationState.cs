@@ -1,0 +1,9 @@
+namespace Configuration.SecurityForExchange.Profiles
+{
+	public enum ProfileCentralizationState
+	{
+		Profile,
+		ServerMemberOfProfile,
+		StandaloneServer
+	}
+}

@@ -1,0 +1,18 @@
+namespace Configuration.SecurityForExchange.Ksn
+{
+	using System.Collections.Generic;
+
+	/// <summary>
+	/// Represents a choice between KSN (production) and KPSN (testing) clouds. 
+	/// </summary>
+	public interface IKsnCloudSettingsSubset
+	{
+		KsnCloudType KsnCloudType { get; set; }
+
+		IList<byte> KcPrivateXms { get; set; }
+
+		IList<byte> KhPrivateXms { get; set; }
+
+		IList<byte> KsncliPrivateDat { get; set; }
+	}
+}

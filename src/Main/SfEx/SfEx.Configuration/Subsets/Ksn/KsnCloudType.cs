@@ -1,0 +1,9 @@
+namespace Configuration.SecurityForExchange.Ksn
+{
+	public enum KsnCloudType
+	{
+		None,
+		Ksn,
+		Kpsn
+	}
+}

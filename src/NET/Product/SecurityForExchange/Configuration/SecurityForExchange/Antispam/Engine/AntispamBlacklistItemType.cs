@@ -1,0 +1,8 @@
+namespace Configuration.SecurityForExchange.Antispam.Engine
+{
+	public enum AntispamBlacklistItemType
+	{
+		IpAddress,
+		EmailAddress
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace Configuration.SecurityForExchange.Antivirus
+{
+	[Serializable]
+	public enum BackgroundScanningScheduleType
+	{
+		Manually = 0,
+		Daily,
+		SelectedDays,
+		Monthly,
+	}
+}

@@ -1,0 +1,9 @@
+using Enterprise.Configuration.Subsets.EmailSendingSettings;
+
+namespace Configuration.SecurityForExchange
+{
+	public interface IEmailSendingSettingsSubset : IExchangeWebServicesSettings
+	{
+		string AdministratorEmailAddress { get; set; }
+	}
+}

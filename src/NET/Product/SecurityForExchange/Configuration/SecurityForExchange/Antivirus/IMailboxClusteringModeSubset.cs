@@ -1,0 +1,7 @@
+namespace Configuration.SecurityForExchange.Antivirus
+{
+	public interface IMailboxClusteringModeSubset
+	{
+		bool IsDagGroupMember { get; set; }
+	}
+}

@@ -1,0 +1,11 @@
+using Enterprise.Configuration;
+using System;
+
+namespace Configuration.SecurityForExchange.Antivirus
+{
+	public interface IVsapiVersionSettings
+	{
+		[DefaultPropertyValue(DefaultVsapiVersionHolder.Value)]
+		uint Version { get; set; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace Configuration.SecurityForExchange
+{
+	public interface IKsnNotificatedStateSubset
+	{
+		bool IsKsnInLimitedState { get; set; }
+	}
+}

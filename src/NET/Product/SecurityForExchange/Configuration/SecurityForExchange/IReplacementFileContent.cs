@@ -1,0 +1,7 @@
+namespace Configuration.SecurityForExchange
+{
+	public interface IReplacementFileContent
+	{
+        string Content { get; set; }
+	}
+}

@@ -1,0 +1,11 @@
+namespace Configuration.SecurityForExchange.ExchangeWebServices
+{
+	public interface IExchangeRolesProvider
+	{
+		bool IsMailboxRoleExist { get; }
+
+		bool IsHubTransportRoleExist { get; }
+
+		bool IsEdgeTransportRoleExist { get; }
+	}
+}

@@ -1,0 +1,9 @@
+namespace Configuration.SecurityForExchange.ExchangeWebServices
+{
+	using System.Collections.Generic;
+
+	public interface IExchangeWebServiceListProvider
+	{
+		IEnumerable<string> GetServiceList();
+	}
+}

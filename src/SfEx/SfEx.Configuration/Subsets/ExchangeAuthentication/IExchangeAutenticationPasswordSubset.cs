@@ -1,0 +1,11 @@
+namespace Configuration.SecurityForExchange.ExchangeAuthentication
+{
+	using Enterprise.Common;
+
+	[ReturnDefaultIfPermissionExceptionOnReadOccured]
+	public interface IExchangeAuthenticationPasswordSubset
+	{
+		[SensitiveInformation]
+		string Value { get; set; }
+	}
+}

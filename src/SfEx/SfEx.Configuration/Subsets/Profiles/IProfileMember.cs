@@ -1,0 +1,7 @@
+namespace Configuration.SecurityForExchange.Profiles
+{
+	public interface IProfileMember
+	{
+		string ServerIdentity { get; set; }
+	}
+}

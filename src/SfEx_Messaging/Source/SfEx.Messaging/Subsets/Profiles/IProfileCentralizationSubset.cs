@@ -1,0 +1,7 @@
+namespace Configuration.SecurityForExchange.Profiles
+{
+	public interface IProfileCentralizationSubset
+	{
+		ProfileCentralizationEnvironment ProfileEnvironment { get; set; }
+	}
+}
