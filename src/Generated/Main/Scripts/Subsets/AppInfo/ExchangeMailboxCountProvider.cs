@@ -18,7 +18,7 @@ namespace Configuration.SecurityForExchange.ExchangeServer
 
 		public int GetMailboxCount(ExchangeMailboxCountProviderParameters parameters)
 		{
-			if (parameters.ProfileCentralizationState != ProfileCentralizationState.Centralized)
+			if (parameters.ProfileCentralizationState != ProfileCentralizationState.Profile)
 			{
 				if (!parameters.MailboxCountSubset.IsValid)
 				{
