@@ -243,7 +243,7 @@ namespace Configuration.SecurityForExchange.Tests
 		private void AddWebService(string name, string server, params (string, object)[] addresses)
 		{
 			_directory.AddEntry("CN=" + name + ",CN=HTTP,CN=Protocols,CN=" + server + ",CN=Servers" + Exchange,
-				addresses.Append(("cn", name)).ToArray());
+				addresses);
 		}
 
 		/// <summary>

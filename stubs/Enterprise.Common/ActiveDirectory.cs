@@ -110,7 +110,8 @@ namespace Enterprise.Common.ActiveDirectory
 		public DirectoryPartition ServicesPartition { get; private set; }
 
 		/// <summary>
-		/// Adds an entry; an attribute named several times gets several values.
+		/// Adds an entry with its distinguished name and naming attribute; an attribute named several times gets
+		/// several values.
 		/// </summary>
 		public void AddEntry(string distinguishedName, params (string Name, object Value)[] attributes)
 		{
@@ -118,6 +119,8 @@ namespace Enterprise.Common.ActiveDirectory
 				.ToDictionary(group => group.Key, group => group.Select(attribute => attribute.Value).ToArray(),
 					StringComparer.OrdinalIgnoreCase);
 			entry.TryAdd("distinguishedName", new object[] { distinguishedName });
+			string[] naming = distinguishedName.Split(',')[0].Split('=', 2);
+			entry.TryAdd(naming[0], new object[] { naming[1] });
 			_entries[distinguishedName] = entry;
 		}
 
