@@ -18,7 +18,7 @@ namespace Configuration.SecurityForExchange.Statistics
 		/// <returns>Уникальный идентификатор отчёта.</returns>
 		public static string GenerateId(DateTime generationTime)
 		{
-			return generationTime.ToString("yyyy.MM.dd hh-mm-ss", CultureInfo.InvariantCulture) + " " + Guid.NewGuid() + ".html";
+			return generationTime.ToString("yyyy.MM.dd HH-mm-ss", CultureInfo.InvariantCulture) + " " + Guid.NewGuid() + ".html";
 		}
 
 		/// <summary>
