@@ -45,7 +45,7 @@ namespace Configuration.SecurityForExchange.AttachmentFiltering
             blankInstance.FormatIds.List.Clear();
             blankInstance.NamePatterns.List.Clear();
 
-            blankInstance.MaximumSizeInBytes = 20971520;
+            blankInstance.MaximumSizeInBytes = AttachmentFilteringBySizeSettingsDefaultValues.DefaultSizeInBytes;
         }
     }
 }

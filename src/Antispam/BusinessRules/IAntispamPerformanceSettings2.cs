@@ -10,7 +10,7 @@ namespace Configuration.SecurityForExchange.Antispam.BusinessRules
 		int TimeoutInSeconds { get; set; }
 
 		[DefaultPropertyValue(1536)]
-		[IntRangeValidator(LowerBound = 1, UpperBound = 2096128)]
+		[IntRangeValidator(LowerBound = 1, UpperBound = AntispamEngineConstants.MaxHandleMessageSizeInKb)]
 		int MessageMaximumSizeInKb { get; set; }
 	}
 }
