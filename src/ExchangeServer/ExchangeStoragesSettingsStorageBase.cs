@@ -13,11 +13,10 @@ namespace Configuration.SecurityForExchange.ExchangeServer
 {
     public abstract class ExchangeStoragesSettingsStorageBase : ISubsetStorage
     {
-        private const string DistinguishedAttributeName = "distinguishedName";
+        private const string DistinguishedNameAttributeName = "distinguishedName";
         private const string MsExchOwningServerAttribute = "msExchOwningServer";
         private const string ObjectClassAttributeName = "objectClass";
         private const string ExchangePrivateMdbAttributeName = "msExchPrivateMDB";
-        private const string DistinguishedNameAttribute = "distinguishedName";
         private const string MailboxAntivirusFeatureId = "AntivirusEws";
         protected ExchangeStoragesSettingsStorageBaseParameters Parameters { get; private set; }
 
@@ -61,7 +60,7 @@ namespace Configuration.SecurityForExchange.ExchangeServer
                     "(&((|(objectClass=msExchPublicMDB)(objectClass=msExchPrivateMDB))(!msExchRestore=TRUE)))",
                     new[]
                     {
-                        "objectGUID", ObjectClassAttributeName, DistinguishedAttributeName,
+                        "objectGUID", ObjectClassAttributeName, DistinguishedNameAttributeName,
                         ExchangePrivateMdbAttributeName, MsExchOwningServerAttribute
                     },
                     Parameters.ActiveDirectoryPartitionResolver).Items
@@ -107,7 +106,7 @@ namespace Configuration.SecurityForExchange.ExchangeServer
 
         private bool RequiredAttributesAvailable(Dictionary<string, AdPropertyValue[]> queryResult)
         {
-            if (!IsAttributeAvailable(queryResult, DistinguishedAttributeName))
+            if (!IsAttributeAvailable(queryResult, DistinguishedNameAttributeName))
             {
                 Parameters.Logger.WriteInformation("Cannot get distinguishedName for a store");
                 return false;
@@ -116,7 +115,7 @@ namespace Configuration.SecurityForExchange.ExchangeServer
             if (!IsAttributeAvailable(queryResult, MsExchOwningServerAttribute))
             {
                 Parameters.Logger.WriteInformation("Object " +
-                                                   queryResult[DistinguishedAttributeName].First()
+                                                   queryResult[DistinguishedNameAttributeName].First()
                                                        .GetLoggingString() + " is not accessible");
                 return false;
             }
@@ -126,11 +125,10 @@ namespace Configuration.SecurityForExchange.ExchangeServer
         private static string GetExchangeStoreDisplayName(Dictionary<string, AdPropertyValue[]> queryResult)
         {
             var storeNameAttributeValue =
-                queryResult[DistinguishedAttributeName][0].GetString();
+                queryResult[DistinguishedNameAttributeName][0].GetString();
             var storeNameMatch =
                 Regex.Match(storeNameAttributeValue, "CN=(?<storeName>.+?),CN=");
-            var storeName = storeNameMatch.Result("${storeName}");
-            return storeName;
+            return storeNameMatch.Result("${storeName}");
         }
 
         private static ExchangeStoreType GetExchangeStoreType(Dictionary<string, AdPropertyValue[]> queryResult)

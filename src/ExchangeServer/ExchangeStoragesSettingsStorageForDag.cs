@@ -16,8 +16,7 @@ namespace Configuration.SecurityForExchange.ExchangeServer
 
         protected override bool IsServerManagedByMyConfiguration(IServerProductInstallation3 server)
         {
-
-            return string.Equals(server.ClusterName, _dagClusterWatcher.ClusterInformation.Name,            System.StringComparison.OrdinalIgnoreCase);
+            return string.Equals(server.ClusterName, _dagClusterWatcher.ClusterInformation.Name, System.StringComparison.OrdinalIgnoreCase);
         }
     }
 }

@@ -15,12 +15,11 @@ namespace Configuration.SecurityForExchange.Statistics
 		/// <returns>Коллекция пунктов мест формирования отчётов.</returns>
 		public override IDictionary<ReportArea, string> GetLocalizedValuesDictionary(IResourceProvider resourceProvider)
 		{
-			var reportGenerationTimeFrameDictionary = new Dictionary<ReportArea, string>
+			return new Dictionary<ReportArea, string>
 			{
 				{ ReportArea.AllServersInProfile, resourceProvider.GetString_Report_Area_Profile() },
 				{ ReportArea.StandaloneOrCluster, resourceProvider.GetString_Report_Area_StandaloneOrCluster() }
 			};
-			return reportGenerationTimeFrameDictionary;
 		}
 	}
 }
